@@ -18,6 +18,6 @@ public class CGQModSettings : ModSettings
     }
 
     public override void ExposeData() {
-        Scribe_Values.Look(ref DaysUntilStart, "DaysUntilStart", 0);
+        Scribe_Values.Look(ref DaysUntilStart, "DaysUntilStart", 6);
     }
 }
