@@ -15,7 +15,7 @@ public static class CGQModExtensions
         }
 
         var list = DefDatabase<StorytellerDef>.AllDefs.ToList();
-        int affectedStortytellers = 0;
+        int affectedStorytellers = 0;
         for (int i = 0; i < list.Count; i++) {
             StorytellerDef storytellerDef = list[i];
             if (storytellerDef is null) {
@@ -27,12 +27,12 @@ public static class CGQModExtensions
             if (component is not null) {
                 // This edits the shared def in place, so every storyteller use picks it up.
                 component.fireAfterDaysPassed = CGQMod.Settings.DaysUntilStart;
-                affectedStortytellers++;
+                affectedStorytellers++;
             }
         }
 
-        if (affectedStortytellers > 0) {
-            Log.Message($"[CGQ] Applied CGQ settings to {affectedStortytellers} storytellers.");
+        if (affectedStorytellers > 0) {
+            Log.Message($"[CGQ] Applied CGQ settings to {affectedStorytellers} storytellers.");
         } else {
             Log.Error("[CGQ] No storytellers found with ImportantQuest component, no settings applied.");
         }
